@@ -1,0 +1,40 @@
+namespace Sap.Plc.Common.Contracts.Interfaces.Enums
+{
+    public enum MenuItemType
+    {
+        None,
+        Separator,
+        AddAfter,
+        AddAsChild,
+        AddBefore,
+        ClearFilter,
+        Corporate,
+        Filter,
+        ManageFilters,
+        ManageLayouts,
+        MassChange,
+        NewFolder,
+        NewProject,
+        NewCalculation,
+        NewCalculationVersion,
+        NewVariantMatrix,
+        OpenProject,
+        OpenCalculationVersion,
+        OpenObject,
+        OpenVariantMatrix,
+        PasteBefore,
+        PasteAfter,
+        PasteAsChild,
+        Personal,
+        Save,
+        SaveAs,
+        GenerateSelectedVariant,
+        GenerateDisplayedVariants,
+        GenerateAllVariants,
+        CalculateSelectedVariant,
+        CalculateDisplayedVariants,
+        CalculateAllVariants,
+        DeleteVariantMatrix,
+        CopyLink
+    }
+}

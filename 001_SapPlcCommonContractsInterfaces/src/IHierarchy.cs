@@ -1,0 +1,7 @@
+namespace Sap.Plc.Common.Contracts.Interfaces
+{
+    public interface IHierarchy
+    {
+        string IdPath { get; }
+    }
+}

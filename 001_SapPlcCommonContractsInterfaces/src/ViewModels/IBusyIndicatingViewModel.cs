@@ -1,0 +1,7 @@
+namespace Sap.Plc.Common.Contracts.Interfaces.ViewModels
+{
+    public interface IBusyIndicatingViewModel
+    {
+        bool IsBusyIndicatorActive { get; set; }
+    }
+}
