@@ -101,13 +101,15 @@ namespace Sap.Plc.Common.Contracts
 			// The value is read before removal so the Remove event can carry the pair that was
 			// removed.
 			this.TryGetValue(key, out value);
+			// The position is taken before removal, because the key no longer has one afterwards.
+			int oldIndex = this.IndexOfKey(key);
 			bool removed = base.Remove(key);
 
 			// A missing key returns false and raises nothing.
 			if (removed)
 			{
 				var pair = new KeyValuePair<TKey, TValue>(key, value);
-				OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Remove, pair, this.IndexOfKey(key)));
+				OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Remove, pair, oldIndex));
 				OnPropertyChanged(new PropertyChangedEventArgs("Count"));
 			}
 

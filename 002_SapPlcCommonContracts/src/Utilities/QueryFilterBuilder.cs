@@ -134,16 +134,16 @@ namespace Sap.Plc.Common.Contracts.Utilities
         case QueryOperator.EndsWith:
           format = usePublicApi ? QueryFilterFormatOperatorEndsWidth_UsePublicApi : QueryFilterFormatOperatorEndsWidth;
           break;
-        case QueryOperator.Greater:
+        case QueryOperator.GreaterThan:
           format = QueryFilterFormatOperatorGreaterThan;
           break;
-        case QueryOperator.GreaterSAndIs:
+        case QueryOperator.GreaterEqualThan:
           format = QueryFilterFormatOperatorGreaterThanEquals;
           break;
-        case QueryOperator.Lower:
+        case QueryOperator.LowerThan:
           format = QueryFilterFormatOperatorLowerThan;
           break;
-        case QueryOperator.LowerAndIs:
+        case QueryOperator.LowerEqualThan:
           format = QueryFilterFormatOperatorLowerThanEquals;
           break;
         default:

@@ -2,7 +2,6 @@ namespace Sap.Plc.Common.Contracts.Dialogs.ViewModels
 {
   using Common.Contracts.Interfaces;
   using Common.Contracts.Interfaces.ViewModels;
-  using Common.Contracts.Services;
   using Sap.Plc.Common.Contracts.ViewModels;
 
   public abstract class DialogViewModelBase : ViewModelBase, IDialogViewModel

@@ -1,0 +1,13 @@
+/*
+ * Extension methods on strings.
+ */
+namespace Sap.Plc.Utilities.Extensions
+{
+	public static class StringExtensions
+	{
+		public static bool IsNullOrEmpty(this string value)
+		{
+			return string.IsNullOrEmpty(value);
+		}
+	}
+}
