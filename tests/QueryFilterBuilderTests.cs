@@ -12,7 +12,7 @@ namespace Sap.Plc.Common.Contracts.Tests
 		[InlineData(QueryOperator.Is, true, "e", "C>=v and C<=e")]
 		[InlineData(QueryOperator.IsNot, false, "e", "C!=v")]
 		[InlineData(QueryOperator.IsNot, true, null, "C != v")]
-		[InlineData(QueryOperator.IsNot, true, "e", "C<v or C>=e")]
+		[InlineData(QueryOperator.IsNot, true, "e", "C<v or C>e")]
 		[InlineData(QueryOperator.Contains, false, null, "C=%v%")]
 		[InlineData(QueryOperator.Contains, true, null, "C CONTAINS v")]
 		[InlineData(QueryOperator.StartsWith, false, null, "C=v%")]

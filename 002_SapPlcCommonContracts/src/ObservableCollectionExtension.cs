@@ -213,9 +213,8 @@ namespace Sap.Plc.Common.Contracts
 
 				var startItem = list.FirstOrDefault();
 
-				// Returns with no change when the first element is null, which covers an empty
-				// input when the items are of a reference type.
-				if (startItem is null)
+				// Returns with no change when the input is empty or its first element is null.
+				if (startItem is null || !list.Any())
 				{
 					return;
 				}
@@ -223,22 +222,37 @@ namespace Sap.Plc.Common.Contracts
 				// The start index is taken before anything is removed, from the first input item's
 				// position.
 				int startIndex = this.IndexOf(startItem);
+				// Only the items actually removed are reported. They form one block at startIndex
+				// when each of them, in input order, was found at that index.
+				var removed = new List<T>();
+				bool isBlock = startIndex >= 0;
 
 				foreach (var item in list)
 				{
-					// Each call removes the first matching occurrence, and items that are not in
+					// Each item removes its first matching occurrence, and items that are not in
 					// the list are skipped without error.
-					this.Items.Remove(item);
+					int index = this.Items.IndexOf(item);
+					if (index < 0)
+					{
+						continue;
+					}
+
+					isBlock &= index == startIndex;
+					this.Items.RemoveAt(index);
+					removed.Add(item);
 				}
 
-				if (this.IsNotificationSuspended)
+				if (this.IsNotificationSuspended || !removed.Any())
 				{
 					return;
 				}
 
 				this.RaisePropertyChanges();
 
-				var args = new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Remove, list, startIndex);
+				// Items that were not one block are announced as a Reset.
+				var args = isBlock
+					? new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Remove, removed, startIndex)
+					: new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset);
 				this.OnCollectionChangedMultiItem(args);
 			}
 		}

@@ -25,7 +25,7 @@ namespace Sap.Plc.Common.Contracts.Utilities
     public const string QueryFilterFormatOperatorIsNot = "{0}!={1}";
 
     /// <summary>Format for the 'not Equals' operator used in API query strings.</summary>
-    public const string QueryFilterFormatOperatorIsNotForTimeStamp_UsePublicApi = "{0}<{1} or {0}>={2}";
+    public const string QueryFilterFormatOperatorIsNotForTimeStamp_UsePublicApi = "{0}<{1} or {0}>{2}";
 
     /// <summary>Format for the 'contains' operator used in API query strings.</summary>
     public const string QueryFilterFormatOperatorContains_UsePublicApi = "{0} CONTAINS {1}";
