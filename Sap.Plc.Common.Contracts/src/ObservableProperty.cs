@@ -22,11 +22,11 @@ namespace Sap.Plc.Common.Contracts
 
 		public event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
 
-		public ObservableProperty(string propetyName, T propertyValue)
+		public ObservableProperty(string propertyName, T propertyValue)
 		{
-			propetyName.ThrowIfNullOrWhiteSpace(nameof(propetyName));
+			propertyName.ThrowIfNullOrWhiteSpace(nameof(propertyName));
 
-			this.name = propetyName;
+			this.name = propertyName;
 			this.value = propertyValue;
 		}
 

@@ -7,7 +7,7 @@ namespace Sap.Plc.Common.Contracts.Dialogs.ViewModels
   public abstract class DialogViewModelBase : ViewModelBase, IDialogViewModel
   {
     #region DataMembers
-    private IObservableCollectionExtension<string> infogMessages;
+    private IObservableCollectionExtension<string> infoMessages;
     private IObservableCollectionExtension<string> warningMessages;
     private IObservableCollectionExtension<string> errorMessages;
     #endregion DataMembers
@@ -19,12 +19,12 @@ namespace Sap.Plc.Common.Contracts.Dialogs.ViewModels
     {
       get
       {
-        if (this.infogMessages == null)
+        if (this.infoMessages == null)
         {
-          this.infogMessages = new ObservableCollectionExtension<string>();
+          this.infoMessages = new ObservableCollectionExtension<string>();
         }
 
-        return this.infogMessages;
+        return this.infoMessages;
       }
     }
 
