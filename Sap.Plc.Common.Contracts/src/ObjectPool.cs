@@ -95,7 +95,7 @@ namespace Sap.Plc.Common.Contracts
 			// default.
 			if (value is null)
 			{
-				log.Error("Cannot find the value for the specified key: " + key?.ToString());
+				log.Error("Cannot find the value for the specified key: " + key.ToString());
 			}
 
 			return value;

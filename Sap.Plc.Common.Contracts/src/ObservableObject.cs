@@ -42,8 +42,7 @@ namespace Sap.Plc.Common.Contracts
 
 		public bool Set<T>(ref T field, T value, [CallerMemberName] string propertyName = "")
 		{
-			var eqComparer = EqualityComparer<T>.Default;
-			if (!eqComparer.Equals(field, value))
+			if (!EqualityComparer<T>.Default.Equals(field, value))
 			{
 				T oldValue = field;
 				field = value;

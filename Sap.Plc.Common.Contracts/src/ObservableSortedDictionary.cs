@@ -62,8 +62,7 @@ namespace Sap.Plc.Common.Contracts
 
 				base[key] = value;
 
-				TValue newValue = value;
-				var newPair = new KeyValuePair<TKey, TValue>(key, newValue);
+				var newPair = new KeyValuePair<TKey, TValue>(key, value);
 
 				if (exists)
 				{

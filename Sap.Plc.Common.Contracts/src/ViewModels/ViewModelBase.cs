@@ -71,18 +71,15 @@ namespace Sap.Plc.Common.Contracts.ViewModels
     /// <returns>The task's result.</returns>
     protected async Task<T> ExecuteWithBusyIndicator<T>(Task<T> task)
     {
-        var result = default(T);
         this.IsBusyIndicatorActive = true;
         try
         {
-            result = await task.ConfigureAwait(false);
+            return await task.ConfigureAwait(false);
         }
         finally
         {
             this.IsBusyIndicatorActive = false;
         }
-
-        return result;
     }
 
     /// <summary>
