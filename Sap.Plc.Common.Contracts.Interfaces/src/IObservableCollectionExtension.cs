@@ -17,9 +17,9 @@ namespace Sap.Plc.Common.Contracts.Interfaces
 
         void RemoveRange(IEnumerable<T> collection);
 
-        new void Insert(int index, T item);
+        void Insert(int index, T item);
 
-        new void RemoveAt(int index);
+        void RemoveAt(int index);
 
         int IndexOf(T item);
     }

@@ -123,7 +123,7 @@ namespace Sap.Plc.Common.Contracts
 				this.Remove(keyValuePair.Key);
 		}
 
-		public void RemoveAt(int index)
+		public new void RemoveAt(int index)
 		{
 			KeyValuePair<TKey, TValue> removedItem = new KeyValuePair<TKey, TValue>();
 			if (index >= 0 && index < this.Count)
